@@ -156,9 +156,9 @@ namespace ReimbursementTracker
                 unsavedChanges = false;
                 //attach the list to the datagridview
                 CurFilename = filename;
-                // The grid must be pointed at the newly deserialized list. The constructor
-                // attached reimbursements_ListChanged only to the first list, so the old binding
-                // does not follow the field.
+                // The grid must be pointed at the newly deserialized list, and the ListChanged
+                // handler attached to it as the constructor attached it to the first list.
+                reimbursements.ListChanged += new ListChangedEventHandler(reimbursements_ListChanged);
                 uxReimbursementsGrid.DataSource = reimbursements;
                 //sort by the date
                 uxReimbursementsGrid.Sort(uxReimbursementsGrid.Columns["uxDateColumn"], ListSortDirection.Ascending);
@@ -308,8 +308,9 @@ namespace ReimbursementTracker
             if (SaveChanges())
             {
                 reimbursements = new SortableBindingList<Reimbursement>();
-                // A new list needs the grid rebound, as in LoadList; the old ListChanged
-                // subscription is not carried over.
+                // A new list needs the grid rebound and the ListChanged handler attached, as in
+                // LoadList.
+                reimbursements.ListChanged += new ListChangedEventHandler(reimbursements_ListChanged);
                 uxReimbursementsGrid.DataSource = reimbursements;
                 CurFilename = "";
                 unsavedChanges = false;

@@ -25,6 +25,12 @@ namespace ReimbursementTracker.Tests
             Helpers.Field<ToolStripItem>(form, item).PerformClick();
         }
 
+        /// <summary>The file name box of Mono's file dialog.</summary>
+        static ComboBox FileName(Form dialog)
+        {
+            return Helpers.Controls<ComboBox>(dialog).First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+        }
+
         /// <summary>Types a value into a cell through the grid's own editing control.</summary>
         static void EditCell(DataGridView grid, int row, string column, Action<Control> type)
         {
@@ -104,7 +110,8 @@ namespace ReimbursementTracker.Tests
                 new object[] { "2026-01-01T00:00:00", "Target", "Pens", 2 });
             using (var form = Helpers.ShowMainForm())
             {
-                Helpers.Call(form, "LoadList", file);
+                Helpers.Answer("Open", dialog => FileName(dialog).Text = file);
+                Click(form, "uxOpenButton");
                 Assert.Equal(new[] { "Pens", "Paper" }, List(form).Select(r => r.Description));
                 Assert.Equal(new DateTime(2026, 2, 1), List(form)[1].Date);
                 Assert.Equal("Total: " + 7.25.ToString("C"), Total(form));
@@ -113,14 +120,16 @@ namespace ReimbursementTracker.Tests
         }
 
         [Fact]
-        public void SaveWritesTheEditedListThatOpenReadsBack()
+        public void SaveAsWritesTheEditedListThatOpenReadsBack()
         {
-            string file = Helpers.RebFile(new object[] { "2026-01-01T00:00:00", "Target", "Pens", 2 });
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".reb");
             using (var form = Helpers.ShowMainForm())
             {
-                Helpers.Call(form, "LoadList", file);
+                Helpers.Call(form, "LoadList", Helpers.RebFile(new object[] { "2026-01-01T00:00:00", "Target", "Pens", 2 }));
                 EditCell(Helpers.Field<DataGridView>(form, "uxReimbursementsGrid"), 0, "uxStoreColumn", c => c.Text = "Staples");
-                Click(form, "uxSave");
+                Helpers.Answer("Save", dialog => FileName(dialog).Text = file);
+                Click(form, "uxSaveAs");
+                Assert.Equal("Reimbursement Tracker - " + Path.GetFileName(file), form.Text);
                 Assert.False(Helpers.Field<bool>(form, "unsavedChanges"));
             }
             using (var form = Helpers.ShowMainForm())

@@ -12,17 +12,6 @@ namespace ReimbursementTracker
             : base(new CalendarCell())
         {
         }
-
-        public override DataGridViewCell CellTemplate
-        {
-            get { return base.CellTemplate; }
-            set
-            {
-                if (value != null && !(value is CalendarCell))
-                    throw new InvalidCastException("Must be a CalendarCell");
-                base.CellTemplate = value;
-            }
-        }
     }
 
     /// <summary>
@@ -55,11 +44,6 @@ namespace ReimbursementTracker
         public override Type ValueType
         {
             get { return typeof(DateTime); }
-        }
-
-        public override object DefaultNewRowValue
-        {
-            get { return DateTime.Today; }
         }
     }
 

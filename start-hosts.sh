@@ -5,7 +5,8 @@
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 
-if [ ! -e /tmp/.X11-unix/X99 ]; then
+if ! pgrep -f "Xvfb :99" > /dev/null; then
+    rm -f /tmp/.X99-lock /tmp/.X11-unix/X99
     nohup Xvfb :99 -screen 0 1024x768x24 > /dev/null 2>&1 &
     for i in $(seq 50); do [ -e /tmp/.X11-unix/X99 ] && break; sleep 0.1; done
 fi

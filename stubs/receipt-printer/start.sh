@@ -10,6 +10,7 @@ port=${RECEIPT_PORT:-/dev/ttyUSB9}
 out=${RECEIPT_OUT:-/tmp/receipt-printer.bin}
 gcc -shared -fPIC -O2 -o "$here/ptyioctl.so" "$here/ptyioctl.c" -ldl
 pkill -f "socat -u PTY,link=$port" || true
+rm -f "$port"
 : > "$out"
 nohup socat -u "PTY,link=$port,raw,echo=0" "OPEN:$out,creat,append" > /dev/null 2>&1 &
 for i in $(seq 50); do

@@ -38,6 +38,12 @@ namespace ReimbursementTracker.Tests
             }
         }
 
+        /// <summary>Clicks one of the form's menu items or toolbar buttons.</summary>
+        public static void Click(ReimbursementTrackerMain form, string item)
+        {
+            Field<ToolStripItem>(form, item).PerformClick();
+        }
+
         public static ReimbursementTrackerMain ShowMainForm()
         {
             var form = new ReimbursementTrackerMain();

@@ -20,11 +20,6 @@ namespace ReimbursementTracker.Tests
             return Helpers.Field<Label>(form, "uxTotal").Text;
         }
 
-        static void Click(ReimbursementTrackerMain form, string item)
-        {
-            Helpers.Field<ToolStripItem>(form, item).PerformClick();
-        }
-
         /// <summary>The file name box of Mono's file dialog.</summary>
         static ComboBox FileName(Form dialog)
         {
@@ -62,7 +57,7 @@ namespace ReimbursementTracker.Tests
             using (var form = Helpers.ShowMainForm())
             {
                 // New puts another list in place; the total must follow that one too.
-                Click(form, "uxNew");
+                Helpers.Click(form, "uxNew");
                 var grid = Helpers.Field<DataGridView>(form, "uxReimbursementsGrid");
                 // Entering the grid's new row adds a Reimbursement to the list.
                 grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["uxDescColumn"];
@@ -111,7 +106,7 @@ namespace ReimbursementTracker.Tests
             using (var form = Helpers.ShowMainForm())
             {
                 Helpers.Answer("Open", dialog => FileName(dialog).Text = file);
-                Click(form, "uxOpenButton");
+                Helpers.Click(form, "uxOpenButton");
                 Assert.Equal(new[] { "Pens", "Paper" }, List(form).Select(r => r.Description));
                 Assert.Equal(new DateTime(2026, 2, 1), List(form)[1].Date);
                 Assert.Equal("Total: " + 7.25.ToString("C"), Total(form));
@@ -128,7 +123,7 @@ namespace ReimbursementTracker.Tests
                 Helpers.Call(form, "LoadList", Helpers.RebFile(new object[] { "2026-01-01T00:00:00", "Target", "Pens", 2 }));
                 EditCell(Helpers.Field<DataGridView>(form, "uxReimbursementsGrid"), 0, "uxStoreColumn", c => c.Text = "Staples");
                 Helpers.Answer("Save", dialog => FileName(dialog).Text = file);
-                Click(form, "uxSaveAs");
+                Helpers.Click(form, "uxSaveAs");
                 Assert.Equal("Reimbursement Tracker - " + Path.GetFileName(file), form.Text);
                 Assert.False(Helpers.Field<bool>(form, "unsavedChanges"));
             }
@@ -150,12 +145,12 @@ namespace ReimbursementTracker.Tests
                 EditCell(Helpers.Field<DataGridView>(form, "uxReimbursementsGrid"), 0, "uxCostColumn", c => c.Text = "3");
 
                 var asked = Helpers.Answer("Cancel");
-                Click(form, "uxNew");
+                Helpers.Click(form, "uxNew");
                 Assert.Equal(new[] { "Unsaved Changes" }, asked);
                 Assert.Single(List(form));
 
                 Helpers.Answer("No");
-                Click(form, "uxNew");
+                Helpers.Click(form, "uxNew");
                 Assert.Empty(List(form));
                 Assert.Equal("Reimbursement Tracker", form.Text);
                 Assert.Equal("Total: " + 0.0.ToString("C"), Total(form));
@@ -171,7 +166,7 @@ namespace ReimbursementTracker.Tests
                 Assert.True(form.Visible);
 
                 Helpers.Answer("No");
-                Click(form, "uxExit");
+                Helpers.Click(form, "uxExit");
                 Assert.False(form.Visible);
             }
         }
@@ -182,7 +177,7 @@ namespace ReimbursementTracker.Tests
             using (var form = Helpers.ShowMainForm())
             {
                 var shown = Helpers.Answer("OK", about => Assert.Contains(Helpers.Controls<Label>(about), l => l.Text == "Reimbursement Tracker"));
-                Click(form, "uxAbout");
+                Helpers.Click(form, "uxAbout");
                 Assert.Equal(new[] { "About Reimbursement Tracker" }, shown);
             }
         }

@@ -80,12 +80,12 @@ namespace ReimbursementTracker.Tests
                 doc.EndPrint += delegate { previewed.Add(doc.PrintController.IsPreview); };
 
                 var shown = Helpers.Answer("OK");
-                Helpers.Field<ToolStripItem>(form, "uxPageSetup").PerformClick();
+                Helpers.Click(form, "uxPageSetup");
                 Helpers.Answer("Close", preview => ((PrintPreviewDialog)preview).PrintPreviewControl.Refresh());
-                Helpers.Field<ToolStripItem>(form, "uxPrintPreview").PerformClick();
+                Helpers.Click(form, "uxPrintPreview");
                 Assert.Same(Helpers.Field<SortableBindingList<Reimbursement>>(form, "reimbursements"), doc.Reimbursements);
                 Helpers.Answer("OK", dialog => shown.Add(dialog.Text));
-                Helpers.Field<ToolStripItem>(form, "uxPrint").PerformClick();
+                Helpers.Click(form, "uxPrint");
 
                 Assert.Equal(2, shown.Count);
                 // The preview, then the print on the printer, not on the preview's controller.

@@ -15,11 +15,6 @@ namespace ReimbursementTracker.Tests
             return parts.SelectMany(p => p is string ? Encoding.ASCII.GetBytes((string)p) : ((int[])p).Select(b => (byte)b)).ToArray();
         }
 
-        static void Click(ReimbursementTrackerMain form, string item)
-        {
-            Helpers.Field<ToolStripItem>(form, item).PerformClick();
-        }
-
         [Fact]
         public void PrintToReceiptSendsTheListToThePrinter()
         {
@@ -30,7 +25,7 @@ namespace ReimbursementTracker.Tests
                     new object[] { "2026-01-05T09:00:00", "Staples", "Pens", 2 }));
                 AppSettings.Set("Port", Helpers.ReceiptPort);
 
-                byte[] sent = Helpers.ReceiptBytes(() => Click(form, "uxPrintToReceipt"));
+                byte[] sent = Helpers.ReceiptBytes(() => Helpers.Click(form, "uxPrintToReceipt"));
 
                 int[] reset = { 27, 33, 0 }, bold = { 27, 33, 8 }, center = { 27, 97, 1 }, right = { 27, 97, 2 };
                 Assert.Equal(Encoding.ASCII.GetString(Bytes(
@@ -50,7 +45,7 @@ namespace ReimbursementTracker.Tests
             {
                 AppSettings.Set("Port", "");
                 var shown = Helpers.Answer("Cancel");
-                byte[] sent = Helpers.ReceiptBytes(() => Click(form, "uxPrintToReceipt"));
+                byte[] sent = Helpers.ReceiptBytes(() => Helpers.Click(form, "uxPrintToReceipt"));
                 Assert.Equal(new[] { "Receipt Setup" }, shown);
                 Assert.Empty(sent);
             }
@@ -63,7 +58,7 @@ namespace ReimbursementTracker.Tests
             {
                 AppSettings.Set("Port", "/dev/ttyUSB-none");
                 var shown = Helpers.Answer("OK");
-                Click(form, "uxPrintToReceipt");
+                Helpers.Click(form, "uxPrintToReceipt");
                 Assert.Equal(new[] { "Error Opening Serial Port" }, shown);
             }
         }
@@ -80,7 +75,7 @@ namespace ReimbursementTracker.Tests
                     Assert.Contains(Helpers.ReceiptPort, ports.Items.Cast<string>());
                     ports.SelectedItem = Helpers.ReceiptPort;
                 });
-                Click(form, "uxReceiptSetup");
+                Helpers.Click(form, "uxReceiptSetup");
 
                 Assert.Equal(Helpers.ReceiptPort, AppSettings.Get("Port"));
                 string beside = Path.GetDirectoryName(typeof(ReimbursementTrackerMain).Assembly.Location);

@@ -225,6 +225,10 @@ namespace ReimbursementTracker
             printDialog.Document = this;
             // Needed for the print dialog to appear on some 64-bit Windows systems.
             printDialog.UseEXDialog = true;
+            // Mono's print dialog wraps the document's controller in a status-dialog controller,
+            // and Mono's preview prints through such a controller instead of previewing; the
+            // printer's controller is put back after the print.
+            PrintController controller = this.PrintController;
 
             if (printDialog.ShowDialog() == DialogResult.OK)
             {
@@ -233,6 +237,7 @@ namespace ReimbursementTracker
                 // this moment.
                 this.Print();
             }
+            this.PrintController = controller;
         }
         #endregion
     }

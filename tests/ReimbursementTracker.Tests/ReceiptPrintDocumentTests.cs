@@ -81,15 +81,20 @@ namespace ReimbursementTracker.Tests
 
                 var shown = Helpers.Answer("OK");
                 Helpers.Click(form, "uxPageSetup");
-                Helpers.Answer("Close", preview => ((PrintPreviewDialog)preview).PrintPreviewControl.Refresh());
+                Action<Form> render = preview => ((PrintPreviewDialog)preview).PrintPreviewControl.Refresh();
+                Helpers.Answer("Close", render);
                 Helpers.Click(form, "uxPrintPreview");
                 Assert.Same(Helpers.Field<SortableBindingList<Reimbursement>>(form, "reimbursements"), doc.Reimbursements);
                 Helpers.Answer("OK", dialog => shown.Add(dialog.Text));
                 Helpers.Click(form, "uxPrint");
+                Helpers.Answer("Close", render);
+                Helpers.Click(form, "uxPrintPreview");
+                Helpers.Answer("OK");
+                Helpers.Click(form, "uxPrint");
 
                 Assert.Equal(2, shown.Count);
-                // The preview, then the print on the printer, not on the preview's controller.
-                Assert.Equal(new[] { true, false }, previewed);
+                // Each preview on the preview's controller and each print on the printer's, once.
+                Assert.Equal(new[] { true, false, true, false }, previewed);
             }
         }
     }

@@ -147,12 +147,24 @@ namespace ReimbursementTracker
                 settings.DtdProcessing = DtdProcessing.Prohibit;
                 settings.XmlResolver = null;
                 XmlReader reader = XmlReader.Create(s, settings);
-                // Replaces the list object, so any handler or print document holding the previous
-                // list keeps the old one until it is set again.
-                reimbursements = (SortableBindingList<Reimbursement>)x.Deserialize(reader);
-                reader.Close();
-                s.Close();
-                s.Dispose();
+                try
+                {
+                    // Replaces the list object, so any handler or print document holding the previous
+                    // list keeps the old one until it is set again.
+                    reimbursements = (SortableBindingList<Reimbursement>)x.Deserialize(reader);
+                }
+                catch (InvalidOperationException)
+                {
+                    // Not a reimbursement file: the current list, file name and grid stay.
+                    MessageBox.Show("The file could not be read as a list of reimbursements.", "Error Opening File", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                finally
+                {
+                    reader.Close();
+                    s.Close();
+                    s.Dispose();
+                }
                 unsavedChanges = false;
                 //attach the list to the datagridview
                 CurFilename = filename;
@@ -217,56 +229,63 @@ namespace ReimbursementTracker
                 MessageBox.Show("There was a problem opening the serial port.  Check your serial port settings  (Edit Menu->Receipt Settings).", "Error Opening Serial Port", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            //print the reimbursements
-            p.ResetPrintMode();
-            p.SetJustification(p.cmdJustifyCenter);
-            // Mode flags are combined bitwise, so the title prints in both double width and double
-            // height.
-            p.SetPrintMode(p.cmdPrintModeDblWidth | p.cmdPrintModeDblHeight);
-            p.WriteLine("Reimbursements:\n");
-            p.ResetPrintMode();
-            double total = 0;
-            DateTime lastDate = DateTime.MinValue;
-            string lastStore = "";
-            foreach (Reimbursement r in reimbursements) {
-                //if different date start new date
-                if(!r.Date.Date.Equals(lastDate.Date)) {
-                    p.SetJustification(p.cmdJustifyLeft);
-                    p.SetPrintMode(p.cmdPrintModeBoldOn);
-                    p.WriteLine(r.Date.ToString(" MM/dd/yy"));
-                    p.ResetPrintMode();
-                    // Clearing the store forces the store header to print again under every new
-                    // date, even when the store matches the last row of the previous day.
-                    lastStore = "";
-                }
-                //if different store start new store
-                if (!r.Store.Equals(lastStore))
-                {
-                    p.SetJustification(p.cmdJustifyCenter);
-                    p.SetPrintMode(p.cmdPrintModeBoldOn);
-                    p.WriteLine(r.Store);
-                    p.ResetPrintMode();
-                    lastStore = r.Store;
-                }
-                p.SetJustification(p.cmdJustifyCenter);
-                // The description is word-wrapped for normal-size font A before centring, so long
-                // text breaks into lines and is not cut off.
-                p.WriteLine(p.WordWrap(p.cmdPrintModeFontA, p.cmdCharNormal, r.Description));
-                p.SetJustification(p.cmdJustifyRight);
-                p.SetPrintMode(p.cmdPrintModeBoldOn);
-                p.WriteLine(r.Cost.ToString("C"));
+            try
+            {
+                //print the reimbursements
                 p.ResetPrintMode();
-                total += r.Cost;
-                // Set after the row is printed, so the first row always differs from
-                // DateTime.MinValue and always starts with a date header.
-                lastDate = r.Date;
+                p.SetJustification(p.cmdJustifyCenter);
+                // Mode flags are combined bitwise, so the title prints in both double width and double
+                // height.
+                p.SetPrintMode(p.cmdPrintModeDblWidth | p.cmdPrintModeDblHeight);
+                p.WriteLine("Reimbursements:\n");
+                p.ResetPrintMode();
+                double total = 0;
+                DateTime lastDate = DateTime.MinValue;
+                string lastStore = "";
+                foreach (Reimbursement r in reimbursements) {
+                    //if different date start new date
+                    if(!r.Date.Date.Equals(lastDate.Date)) {
+                        p.SetJustification(p.cmdJustifyLeft);
+                        p.SetPrintMode(p.cmdPrintModeBoldOn);
+                        p.WriteLine(r.Date.ToString(" MM/dd/yy"));
+                        p.ResetPrintMode();
+                        // Clearing the store forces the store header to print again under every new
+                        // date, even when the store matches the last row of the previous day.
+                        lastStore = "";
+                    }
+                    //if different store start new store
+                    if (!r.Store.Equals(lastStore))
+                    {
+                        p.SetJustification(p.cmdJustifyCenter);
+                        p.SetPrintMode(p.cmdPrintModeBoldOn);
+                        p.WriteLine(r.Store);
+                        p.ResetPrintMode();
+                        lastStore = r.Store;
+                    }
+                    p.SetJustification(p.cmdJustifyCenter);
+                    // The description is word-wrapped for normal-size font A before centring, so long
+                    // text breaks into lines and is not cut off.
+                    p.WriteLine(p.WordWrap(p.cmdPrintModeFontA, p.cmdCharNormal, r.Description));
+                    p.SetJustification(p.cmdJustifyRight);
+                    p.SetPrintMode(p.cmdPrintModeBoldOn);
+                    p.WriteLine(r.Cost.ToString("C"));
+                    p.ResetPrintMode();
+                    total += r.Cost;
+                    // Set after the row is printed, so the first row always differs from
+                    // DateTime.MinValue and always starts with a date header.
+                    lastDate = r.Date;
+                }
+                p.Write("\nTotal: ");
+                p.SetPrintMode(p.cmdPrintModeBoldOn);
+                p.WriteLine(total.ToString("C"));
+                p.ResetPrintMode();
+                p.Feed();
             }
-            p.Write("\nTotal: ");
-            p.SetPrintMode(p.cmdPrintModeBoldOn);
-            p.WriteLine(total.ToString("C"));
-            p.ResetPrintMode();
-            p.Feed();
-            p.ClosePort();
+            finally
+            {
+                // The port is closed even when a write fails, so a later print can open it.
+                p.ClosePort();
+            }
             
         }
 
@@ -330,12 +349,15 @@ namespace ReimbursementTracker
             if (unsavedChanges)
             {
                 // Yes saves before returning true. If the user then cancels the Save As dialog,
-                // this still returns true and the caller goes on, discarding the edits.
+                // the changes are still unsaved, so this returns false and the caller stops.
                 DialogResult r = MessageBox.Show("There are unsaved changes.  Save?", "Unsaved Changes", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 if (r == DialogResult.Cancel)
                     return false;
                 if (r == DialogResult.Yes)
+                {
                     SaveList();
+                    return !unsavedChanges;
+                }
             }
             return true;
         }

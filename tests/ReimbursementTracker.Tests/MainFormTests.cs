@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -111,6 +112,18 @@ namespace ReimbursementTracker.Tests
                 Assert.Equal(new DateTime(2026, 2, 1), List(form)[1].Date);
                 Assert.Equal("Total: " + 7.25.ToString("C"), Total(form));
                 Assert.Equal("Reimbursement Tracker - " + Path.GetFileName(file), form.Text);
+
+                // A file that is not a reimbursement list shows an error, keeps the open list
+                // and lets the file go.
+                string bad = Helpers.RebFile();
+                File.WriteAllText(bad, "<ArrayOfReimbursement><Reimbursement>");
+                List<string> error = null;
+                Helpers.Answer("Open", dialog => { FileName(dialog).Text = bad; error = Helpers.Answer("OK"); });
+                Helpers.Click(form, "uxOpenButton");
+                Assert.Single(error);
+                Assert.Equal(new[] { "Pens", "Paper" }, List(form).Select(r => r.Description));
+                Assert.Equal("Reimbursement Tracker - " + Path.GetFileName(file), form.Text);
+                new FileStream(bad, FileMode.Open, FileAccess.Write, FileShare.None).Dispose();
             }
         }
 
@@ -154,6 +167,18 @@ namespace ReimbursementTracker.Tests
                 Assert.Empty(List(form));
                 Assert.Equal("Reimbursement Tracker", form.Text);
                 Assert.Equal("Total: " + 0.0.ToString("C"), Total(form));
+
+                // With no file name, Yes asks for one; cancelling that keeps the edited list.
+                var grid = Helpers.Field<DataGridView>(form, "uxReimbursementsGrid");
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["uxDescColumn"];
+                EditCell(grid, 0, "uxCostColumn", c => c.Text = "4");
+                var edited = List(form);
+                List<string> saveAs = null;
+                Helpers.Answer("Yes", box => saveAs = Helpers.Answer("Cancel"));
+                Helpers.Click(form, "uxNew");
+                Assert.Single(saveAs);
+                Assert.Same(edited, List(form));
+                Assert.True(Helpers.Field<bool>(form, "unsavedChanges"));
             }
             using (var form = Helpers.ShowMainForm())
             {

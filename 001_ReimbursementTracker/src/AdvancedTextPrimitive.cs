@@ -58,8 +58,8 @@ namespace ReimbursementTracker
             if (NoHeight)
                 return 0;
 
-            Font f = CalcFont(engine.PrintFont);
-            return f.GetHeight(graphics);
+            using (Font f = CalcFont(engine.PrintFont))
+                return f.GetHeight(graphics);
         }
 
         public override void Draw(ReceiptPrintDocument engine, float yPos, Graphics graphics, Rectangle elementBounds)
@@ -67,15 +67,16 @@ namespace ReimbursementTracker
             if (Text == null)
                 Text = "";
 
-            StringFormat sf = new StringFormat();
-            sf.Alignment = Alignment;
+            using (StringFormat sf = new StringFormat())
+            using (Font f = CalcFont(engine.PrintFont))
+            {
+                sf.Alignment = Alignment;
 
-            Font f = CalcFont(engine.PrintFont);
-
-            // Drawing into the rectangle rather than at a point is what makes Center and Far
-            // alignment span the element's width.
-            graphics.DrawString(engine.ReplaceTokens(Text),
-                f, engine.PrintBrush, elementBounds, sf);
+                // Drawing into the rectangle rather than at a point is what makes Center and Far
+                // alignment span the element's width.
+                graphics.DrawString(engine.ReplaceTokens(Text),
+                    f, engine.PrintBrush, elementBounds, sf);
+            }
 
 
         }
@@ -86,7 +87,7 @@ namespace ReimbursementTracker
         #region Private Stuff
         /// <summary>
         /// Applies the size only when it is positive. The style always replaces the base style, so
-        /// a bold base font becomes regular when Style is Regular.
+        /// a bold base font becomes regular when Style is Regular. The caller disposes the result.
         /// </summary>
         private Font CalcFont(Font startWith)
         {
@@ -95,9 +96,11 @@ namespace ReimbursementTracker
             if (FontSize > 0)
                 f = new Font(f.Name, FontSize, f.Style, f.Unit, f.GdiCharSet, f.GdiVerticalFont);
 
-            f = new Font(f, Style);
+            Font styled = new Font(f, Style);
+            if (f != startWith)
+                f.Dispose();
 
-            return f;
+            return styled;
         }
         #endregion
     }

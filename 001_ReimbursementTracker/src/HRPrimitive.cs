@@ -14,8 +14,8 @@ namespace ReimbursementTracker
 
         public void Draw(ReceiptPrintDocument engine, float yPos, Graphics graphics, Rectangle elementBounds)
         {
-            Pen p = new Pen(engine.PrintBrush, 1);
-            graphics.DrawLine(p, elementBounds.Left, yPos + 2, elementBounds.Right, yPos + 2);
+            using (Pen p = new Pen(engine.PrintBrush, 1))
+                graphics.DrawLine(p, elementBounds.Left, yPos + 2, elementBounds.Right, yPos + 2);
         }
     }
 }

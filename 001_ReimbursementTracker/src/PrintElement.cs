@@ -112,6 +112,7 @@ namespace ReimbursementTracker
         public void Draw(ReceiptPrintDocument engine, float yPos, Graphics graphics, Rectangle pageBounds)
         {
             var totalHeight = CalculateHeight(engine, graphics);
+            float top = yPos;
             Rectangle rect = new Rectangle(
                 pageBounds.Left, (int)yPos, pageBounds.Right - pageBounds.Left, (int)totalHeight);
             foreach (IPrintPrimitive primitive in primitives)
@@ -120,7 +121,7 @@ namespace ReimbursementTracker
                 var moveDown = primitive.CalculateHeight(engine, graphics);
                 yPos += moveDown;
                 rect = new Rectangle(
-                    pageBounds.Left, (int)yPos, pageBounds.Right - pageBounds.Left, (int)totalHeight - (int)moveDown);
+                    pageBounds.Left, (int)yPos, pageBounds.Right - pageBounds.Left, (int)totalHeight - (int)(yPos - top));
             }
         }
         #endregion

@@ -194,13 +194,15 @@ namespace ReimbursementTracker
 
         public void ShowPreview()
         {
-            PrintPreviewDialog ppd = new PrintPreviewDialog();
-            ppd.Document = this;
-            // Mono's preview leaves its own controller on the document, so a later Print would
-            // go to the preview; the printer's controller is put back after it closes.
-            PrintController controller = this.PrintController;
-            ppd.ShowDialog();
-            this.PrintController = controller;
+            using (PrintPreviewDialog ppd = new PrintPreviewDialog())
+            {
+                ppd.Document = this;
+                // Mono's preview leaves its own controller on the document, so a later Print would
+                // go to the preview; the printer's controller is put back after it closes.
+                PrintController controller = this.PrintController;
+                ppd.ShowDialog();
+                this.PrintController = controller;
+            }
         }
 
         public void ShowPageSettings()

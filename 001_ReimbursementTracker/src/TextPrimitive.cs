@@ -25,9 +25,9 @@ namespace ReimbursementTracker
             if (Text == null)
                 Text = "";
 
-            StringFormat sf = new StringFormat();
-            graphics.DrawString(engine.ReplaceTokens(Text),
-                engine.PrintFont, engine.PrintBrush, elementBounds.Left, yPos, sf);
+            using (StringFormat sf = new StringFormat())
+                graphics.DrawString(engine.ReplaceTokens(Text),
+                    engine.PrintFont, engine.PrintBrush, elementBounds.Left, yPos, sf);
 
         }
     }

@@ -397,8 +397,8 @@ namespace ReimbursementTracker
 
         private void uxAbout_Click(object sender, EventArgs e)
         {
-            AboutBox q = new AboutBox();
-            q.ShowDialog();
+            AboutBox aboutBox = new AboutBox();
+            aboutBox.ShowDialog();
         }
 
         private void uxPrint_Click(object sender, EventArgs e)

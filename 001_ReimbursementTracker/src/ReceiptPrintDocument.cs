@@ -155,7 +155,7 @@ namespace ReimbursementTracker
             float curElemHeight;
             while (printIndex < elements.Count)
             {
-                curElem = (PrintElement)elements[printIndex];
+                curElem = elements[printIndex];
 
                 // are we going to overflow at the next element?
                 curElemHeight = curElem.CalculateHeight(this, e.Graphics);
@@ -210,8 +210,7 @@ namespace ReimbursementTracker
             // Show the page setup dialog
             System.Windows.Forms.PageSetupDialog setupDialog =
                 new PageSetupDialog();
-            PageSettings pageSettings = this.DefaultPageSettings;
-            setupDialog.PageSettings = pageSettings;
+            setupDialog.PageSettings = this.DefaultPageSettings;
 
             // Page settings change only when the user confirms with OK.
             if (setupDialog.ShowDialog() == DialogResult.OK)

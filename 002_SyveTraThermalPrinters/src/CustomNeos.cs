@@ -261,7 +261,7 @@ namespace SyveTra.ThermalPrinters {
         //
         // Constructors
         //
-        public CustomNeos() : base((byte)7) {}
+        public CustomNeos() : base(7) {}
         public CustomNeos(string portName) : this(portName, 7) {}
         public CustomNeos(string portName, byte linesToFeed) : base(portName, linesToFeed) { }
 

@@ -118,8 +118,7 @@ namespace ReimbursementTracker
             foreach (IPrintPrimitive primitive in primitives)
             {
                 primitive.Draw(engine, yPos, graphics, rect);
-                var moveDown = primitive.CalculateHeight(engine, graphics);
-                yPos += moveDown;
+                yPos += primitive.CalculateHeight(engine, graphics);
                 rect = new Rectangle(
                     pageBounds.Left, (int)yPos, pageBounds.Right - pageBounds.Left, (int)totalHeight - (int)(yPos - top));
             }
